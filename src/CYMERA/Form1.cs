@@ -248,7 +248,7 @@ namespace CYMERA
             byte[] data = new byte[50];
 
             //empty COM Port buffer befor sending a cmd
-            COMPortCA.ReadExisting();
+            COMPortCA.DiscardInBuffer();
 
             // Frame layout: 07 F0, command high and low, data count, data, checksum, 07 0F, so
             // tx_cnt + 8 bytes in all (8 with no data). The 50-byte buffer limits tx_cnt to 42.
@@ -280,7 +280,7 @@ namespace CYMERA
             byte[] data = new byte[2];
 
             //empty COM Port buffer befor sending a cmd
-            COMPortCA.ReadExisting();
+            COMPortCA.DiscardInBuffer();
 
             data[0] = 0x07;                              // Pakettyp
             data[1] = 0xf3;                              // Pakettyp
@@ -433,7 +433,7 @@ namespace CYMERA
                 return false;
             }
 
-            if (CAChecksum(ref data_rx, (byte)(data_rx[1] + 2)) != data_rx[data_rx[1] + 2])
+            if (CAChecksum(ref data_rx, data_rx[1]) != data_rx[data_rx[1] + 2])
             {
                 return false;
             }
