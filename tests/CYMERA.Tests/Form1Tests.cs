@@ -1,11 +1,10 @@
 using System;
-using System.IO.Ports;
 using System.IO;
+using System.IO.Ports;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
-using CYMERA;
 using Xunit;
 
 // The serial port is static in Form1, so the tests run one after another.
