@@ -55,7 +55,8 @@ namespace CYMERA.Tests
             Get<TextBox>("TextBoxCA_CmdTX").Text = "69";
             Get<TextBox>("TextBoxCA_DataTX").Text = data;
             Get<Button>("ButtonCA_TX").PerformClick();
-            return Get<RichTextBox>("BoxCA_IO").Text.Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
+            return Get<RichTextBox>("BoxCA_IO").Text.Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries)
+                .Select(l => l.TrimEnd()).ToArray();
         }
 
         [Fact]
@@ -64,7 +65,7 @@ namespace CYMERA.Tests
             var box = Get<ComboBox>("CBox_Comfoair");
             string[] names = SerialPort.GetPortNames();
 
-            Assert.Equal(names, box.Items.Cast<object>().Select(o => (string)o).ToArray());
+            Assert.Equal(names, box.Items.Cast<string>().ToArray());
             Assert.Equal(ComboBoxStyle.DropDownList, box.DropDownStyle);
             Assert.Equal(names.Length > 0 ? 0 : -1, box.SelectedIndex);
             Assert.False(Get<Button>("ButtonCA_TX").Enabled);
@@ -95,8 +96,8 @@ namespace CYMERA.Tests
                 "<- ACK",
                 "<- 0x07 0xF0 0x00 0x6A 0x02 0x01 0x02 0x1C 0x07 0x0F",
                 "-> ACK",
-            }, Send("01 02").Select(l => l.TrimEnd()));
-            Assert.Equal("-> 0x07 0xF0 0x00 0x69 0x00 0x16 0x07 0x0F", Send("")[0].TrimEnd());
+            }, Send("01 02"));
+            Assert.Equal("-> 0x07 0xF0 0x00 0x69 0x00 0x16 0x07 0x0F", Send("")[0]);
         }
 
         [Fact]
