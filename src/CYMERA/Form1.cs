@@ -245,13 +245,13 @@ namespace CYMERA
         /// </summary>
         public bool SendCACmd(int cmd, ref byte[] data_tx, byte tx_cnt)
         {
-            byte[] data = new byte[50];
+            byte[] data = new byte[tx_cnt + 8];
 
             //empty COM Port buffer befor sending a cmd
             COMPortCA.DiscardInBuffer();
 
             // Frame layout: 07 F0, command high and low, data count, data, checksum, 07 0F, so
-            // tx_cnt + 8 bytes in all (8 with no data). The 50-byte buffer limits tx_cnt to 42.
+            // tx_cnt + 8 bytes in all (8 with no data), the size of the buffer.
             data[0] = 0x07;                              // Pakettyp
             data[1] = 0xf0;                              // Pakettyp
             data[2] = (byte)(cmd >> 8);    // Cmd  High Byte
@@ -384,7 +384,7 @@ namespace CYMERA
         /// <summary>
         /// Polls up to 100 times at 10 ms, about one second plus message handling, for the first
         /// byte. Returns true as soon as anything arrives, without checking its content, and false
-        /// on silence.
+        /// on silence or when the port is closed during the wait.
         /// </summary>
         public bool WaitAnswer()
         {
@@ -392,7 +392,7 @@ namespace CYMERA
             int i;
             int rx_cnt;
 
-            for (i = 0; i < 100; i++)
+            for (i = 0; i < 100 && COMPortCA.IsOpen; i++)
             {
                 if (COMPortCA.BytesToRead > 0)
                 {
@@ -402,6 +402,11 @@ namespace CYMERA
                     {
                         Delay_ms(50);
 
+                        if (COMPortCA.IsOpen == false)      // closed meanwhile, e.g. by Schliessen
+                        {
+                            return false;
+                        }
+
                         if (COMPortCA.BytesToRead == rx_cnt)
                         {
                             break;
@@ -410,6 +415,7 @@ namespace CYMERA
                     rx_cnt = COMPortCA.BytesToRead;
                     }
 
+                    Array.Resize(ref data, Math.Max(rx_cnt, data.Length));      // room for all that came
                     COMPortCA.Read(data, 0, rx_cnt);
                     PrintIO(ref data, (byte)rx_cnt, false);
                     return true;

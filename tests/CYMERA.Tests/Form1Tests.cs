@@ -98,6 +98,12 @@ namespace CYMERA.Tests
                 "-> ACK",
             }, Send("01 02"));
             Assert.Equal("-> 0x07 0xF0 0x00 0x69 0x00 0x16 0x07 0x0F", Send("")[0]);
+
+            // 45 data bytes make a 53-byte frame, and with the ACK a 55-byte answer.
+            string[] log = Send(string.Join(" ", Enumerable.Repeat("01", 45)));
+            Assert.Equal(4, log.Length);
+            Assert.EndsWith("0x01 0x70 0x07 0x0F", log[0]);
+            Assert.EndsWith("0x01 0x71 0x07 0x0F", log[2]);
         }
 
         [Fact]
