@@ -30,52 +30,52 @@ namespace CYMERA
         public const byte SOURCE_DVB_DECODER_2 = 3;
         public const byte SOURCE_TV = 4;
 
-        public const byte IR_CODE_0 = (byte)0;
-        public const byte IR_CODE_1 = (byte)1;
-        public const byte IR_CODE_2 = (byte)2;
-        public const byte IR_CODE_3 = (byte)3;
-        public const byte IR_CODE_4 = (byte)4;
-        public const byte IR_CODE_5 = (byte)5;
-        public const byte IR_CODE_6 = (byte)6;
-        public const byte IR_CODE_7 = (byte)7;
-        public const byte IR_CODE_8 = (byte)8;
-        public const byte IR_CODE_9 = (byte)9;
-        public const byte IR_CODE_OFF = (byte)10;
-        public const byte IR_CODE_F1 = (byte)11;
-        public const byte IR_CODE_F2 = (byte)12;
-        public const byte IR_CODE_F3 = (byte)13;
-        public const byte IR_CODE_TV = (byte)14;
-        public const byte IR_CODE_AV = (byte)15;
-        public const byte IR_CODE_R = (byte)16;
-        public const byte IR_CODE_BLUE = (byte)17;
-        public const byte IR_CODE_YELLOW = (byte)18;
-        public const byte IR_CODE_WHITE = (byte)19;
-        public const byte IR_CODE_GREEN = (byte)20;
-        public const byte IR_CODE_RED = (byte)21;
-        public const byte IR_CODE_CURSOR_UP = (byte)22;
-        public const byte IR_CODE_CURSOR_DOWN = (byte)23;
-        public const byte IR_CODE_CURSOR_LEFT = (byte)24;
-        public const byte IR_CODE_CURSOR_RIGHT = (byte)25;
-        public const byte IR_CODE_PLUS = (byte)26;
-        public const byte IR_CODE_MINUS = (byte)27;
-        public const byte IR_CODE_HELP = (byte)28;
-        public const byte IR_CODE_STILL = (byte)33;
-        public const byte IR_CODE_MUTE = (byte)34;
-        public const byte IR_CODE_TEXT = (byte)35;
-        public const byte IR_CODE_EPG = (byte)36;
-        public const byte IR_CODE_MENU = (byte)37;
-        public const byte IR_CODE_OK = (byte)38;
-        public const byte IR_CODE_EXIT = (byte)39;
-        public const byte IR_CODE_OFF_ONLY = (byte)50;
-        public const byte IR_CODE_ON_ONLY = (byte)51;
+        public const byte IR_CODE_0 = 0;
+        public const byte IR_CODE_1 = 1;
+        public const byte IR_CODE_2 = 2;
+        public const byte IR_CODE_3 = 3;
+        public const byte IR_CODE_4 = 4;
+        public const byte IR_CODE_5 = 5;
+        public const byte IR_CODE_6 = 6;
+        public const byte IR_CODE_7 = 7;
+        public const byte IR_CODE_8 = 8;
+        public const byte IR_CODE_9 = 9;
+        public const byte IR_CODE_OFF = 10;
+        public const byte IR_CODE_F1 = 11;
+        public const byte IR_CODE_F2 = 12;
+        public const byte IR_CODE_F3 = 13;
+        public const byte IR_CODE_TV = 14;
+        public const byte IR_CODE_AV = 15;
+        public const byte IR_CODE_R = 16;
+        public const byte IR_CODE_BLUE = 17;
+        public const byte IR_CODE_YELLOW = 18;
+        public const byte IR_CODE_WHITE = 19;
+        public const byte IR_CODE_GREEN = 20;
+        public const byte IR_CODE_RED = 21;
+        public const byte IR_CODE_CURSOR_UP = 22;
+        public const byte IR_CODE_CURSOR_DOWN = 23;
+        public const byte IR_CODE_CURSOR_LEFT = 24;
+        public const byte IR_CODE_CURSOR_RIGHT = 25;
+        public const byte IR_CODE_PLUS = 26;
+        public const byte IR_CODE_MINUS = 27;
+        public const byte IR_CODE_HELP = 28;
+        public const byte IR_CODE_STILL = 33;
+        public const byte IR_CODE_MUTE = 34;
+        public const byte IR_CODE_TEXT = 35;
+        public const byte IR_CODE_EPG = 36;
+        public const byte IR_CODE_MENU = 37;
+        public const byte IR_CODE_OK = 38;
+        public const byte IR_CODE_EXIT = 39;
+        public const byte IR_CODE_OFF_ONLY = 50;
+        public const byte IR_CODE_ON_ONLY = 51;
 
-        public const byte RS232_CMD_KEY_RELEASED = (byte)163;
-        public const byte RS232_CMD_GET_SOFTWARE_VER = (byte)180;
-        public const byte RS232_CMD_ENABLE_MSHELL = (byte)182;
-        public const byte RS232_CMD_RUN_MSHELLCMD = (byte)183;
+        public const byte RS232_CMD_KEY_RELEASED = 163;
+        public const byte RS232_CMD_GET_SOFTWARE_VER = 180;
+        public const byte RS232_CMD_ENABLE_MSHELL = 182;
+        public const byte RS232_CMD_RUN_MSHELLCMD = 183;
 
-        public const byte IR_FIRST = (byte)0;
-        public const byte IR_REPEAT = (byte)1;
+        public const byte IR_FIRST = 0;
+        public const byte IR_REPEAT = 1;
 
         static string g_port_name = "COM1";
         /// <summary>
@@ -444,7 +444,7 @@ namespace CYMERA
                 return false;
             }
 
-            data_cnt = (byte)data_rx[1];
+            data_cnt = data_rx[1];
             for (int i = 0; i < data_cnt; i++)
             {
                 data[i] = data_rx[2+i];
