@@ -11,14 +11,14 @@ namespace CYMERA
         public Form1()
         {
             InitializeComponent();
-            int wahlW, wahlH;
+            int width, height;
 
-            wahlW = this.Size.Width;          // Breite des Formulars
-            wahlH = this.Size.Height;         // Höhe des Formulars
+            width = this.Size.Width;          // Breite des Formulars
+            height = this.Size.Height;         // Höhe des Formulars
 
             // Minimum and maximum both equal the designer size, so the form cannot be resized.
-            this.MaximumSize = new System.Drawing.Size(wahlW, wahlH);
-            this.MinimumSize = new System.Drawing.Size(wahlW, wahlH);
+            this.MaximumSize = new System.Drawing.Size(width, height);
+            this.MinimumSize = new System.Drawing.Size(width, height);
 
 
             InitTabComfoAir();
@@ -134,18 +134,17 @@ namespace CYMERA
             }
 
 
-            string tmp= TextBoxCA_DataTX.Text;
-            string[] tmp2 = tmp.Split(' ');
+            string[] data_hex = TextBoxCA_DataTX.Text.Split(' ');
 
             // Splitting an empty string yields one empty element, which is how an empty data field
             // is detected.
-            if (tmp2[0]!= "")
+            if (data_hex[0]!= "")
             {
-                for (i = 0; i < tmp2.Length; i++)
+                for (i = 0; i < data_hex.Length; i++)
                 {
                     try
                     {
-                        data[i] = Convert.ToByte(tmp2[i], 16);
+                        data[i] = Convert.ToByte(data_hex[i], 16);
                     }
                     catch
                     {
@@ -155,7 +154,7 @@ namespace CYMERA
 
                 }
 
-                data_n = tmp2.Length;
+                data_n = data_hex.Length;
             }
             else
             {
@@ -174,19 +173,19 @@ namespace CYMERA
 
         private void ButtonCA_Open_Click(object sender, EventArgs e)
         {
-            string tmp = "";
+            string port_name = "";
 
-            tmp = Convert.ToString(CBox_Comfoair.SelectedItem);
+            port_name = Convert.ToString(CBox_Comfoair.SelectedItem);
             // Only entries containing "COM" are accepted; with no ports listed the selection is
             // empty and nothing happens.
-            if (tmp.IndexOf("COM") == -1)
+            if (port_name.IndexOf("COM") == -1)
             {
                 return;
             }
 
             try
             {
-                COMPortCA.PortName = tmp;
+                COMPortCA.PortName = port_name;
                 COMPortCA.BaudRate = 9600;
                 COMPortCA.Open();
                 // Disabling Open keeps PortName from being set again on a port that is already
